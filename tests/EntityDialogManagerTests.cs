@@ -27,6 +27,7 @@ namespace Tests
          Assert.True(new EntityPropertyEditor().EditComponent(Anna));
          Assert.Equal(new object[] { Anna }, ((IList)PersonDialog.Last.Data).Cast<object>());
          Assert.Same(this.manager, PersonDialog.Last.DialogManager);
+         Assert.True(PersonDialog.Last.IsDisposed);
 
          PersonDialog.Result = DialogResult.Cancel;
          IList persons = new ArrayList { Anna, Ben };
