@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using torneTec.SystemDesk.DialogFoundationWPF.ViewModelBase;
 
 namespace torneTec.SystemDesk.Components
 {
@@ -49,7 +48,7 @@ namespace torneTec.SystemDesk.Components
       private static bool CallDialogManager(IList list)
       {
          return DialogManagerInstance.ExistsDialog(list) &&
-             DialogManagerInstance.ShowDialog(list, (IBaseViewModel)null) != DialogResult.Cancel;
+             DialogManagerInstance.ShowDialog(list, null) != DialogResult.Cancel;
       }
    }
 }
